@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class CongregationManager : MonoBehaviour {
+
+    public static bool gameStarted;
+}
