@@ -13,7 +13,6 @@ public class UIManager : MonoBehaviour {
     GameObject startButton;
     GameObject audioManager;
     Text scoreText;
-    static Dictionary<string, int> i;
 
     void Start () {
 
